@@ -557,7 +557,7 @@ public sealed class MainForm2 :Form
         AddMenuItemList();
 
 
-        SetAccessRuleToCurrentDir();
+        try { SetAccessRuleToCurrentDir(); } catch (PlatformNotSupportedException) { }
 
         backgroundWorker1.RunWorkerAsync();
 
@@ -670,7 +670,7 @@ public sealed class MainForm2 :Form
                     }
                 }
 
-                string ntime = TextUtilities.FormatDateTime(System.DateTime.Now);
+                string ntime = TextUtilities.FormatDate(System.DateTime.Now);
                 au.commandText = "insert into [tvlist](dt,URL) values ('" + SqlText(ntime) + "'," + "'" + SqlText(link) + "'" + ")";
                 au.TryExecute();
 
@@ -704,7 +704,7 @@ public sealed class MainForm2 :Form
         {
             StationEntry db = new StationEntry();
 
-            if (au.Reader["dt"] != null) { db.Name = au.Reader["dt"].ToString(); db.Value = au.Reader["URL"].ToString(); }
+            if (au.Reader["dt"] != null) { db.Name = au.Reader["URL"].ToString(); db.Value = au.Reader["dt"].ToString(); }
 
             ers.Add(db);
         }
@@ -732,7 +732,7 @@ public sealed class MainForm2 :Form
             xmlu.Load();
 
             string versionText = xmlu.GetNodeText(StringTable.Resolve(-1550034438));
-            double version = TextUtilities.ToDouble(versionText);
+            double version = TextUtilities.ParseNumber(versionText);
 
             if (CurrentVersion < version)
             {
@@ -783,7 +783,7 @@ public sealed class MainForm2 :Form
                     {
                         if (ldata.Name == rdata.Name)
                         {
-                            if (!TextUtilities.ValidateDateTime(rdata.Value, ldata.Value))
+                            if (!TextUtilities.IsFirstLater(rdata.Value, ldata.Value))
                             {
                                 Synurls.Add(rdata.Name);
                             }

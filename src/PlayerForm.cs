@@ -114,5 +114,122 @@ public sealed partial class PlayerForm : System.Windows.Forms.Form {
 		base.WndProc(ref m);
 		return;
 	}
+	
+	/// <summary>
+	/// The stream address to play, set before each play.
+	/// </summary>
+	public string Vchnl = string.Empty;
+	
+	/// <summary>
+	/// Starts slot 1 at the large size on Vchnl and returns whether it started.
+	/// </summary>
+	public bool PlayCnCTVLive() {
+		this.SetPlayerSize(true);
+		this.playFlag = StartPlayer(this.Handle, this.Vchnl, 0) >= 0;
+		this.ShowState(this.statusPanel1, this.playFlag ? "正在播放" : "播放失败");
+		return this.playFlag;
+	}
+	
+	/// <summary>
+	/// Starts slot 2 on Vchnl, at the small size unless slot 1 plays, and returns whether it
+	/// started.
+	/// </summary>
+	public bool PlayCnCTVLive2() {
+		if (!this.playFlag) {
+			this.SetPlayerSize(false);
+		}
+		this.secondPlayFlag = StartSecondPlayer(this.Handle, this.Vchnl, 0) >= 0;
+		this.ShowState(this.statusPanel2, this.secondPlayFlag ? "正在播放" : "播放失败");
+		return this.secondPlayFlag;
+	}
+	
+	public void StopPlayCnCTVLive() {
+		StopPlayer();
+		this.playFlag = false;
+		this.ShowState(this.statusPanel1, "已停止");
+		if (this.secondPlayFlag) {
+			this.SetPlayerSize(false);
+		}
+	}
+	
+	public void StopPlayCnCTVLive2() {
+		StopSecondPlayer();
+		this.secondPlayFlag = false;
+		this.ShowState(this.statusPanel2, "已停止");
+	}
+	
+	public void SetVokumn(int volume) {
+		if (this.playFlag) {
+			SetVolume(volume);
+		}
+		if (this.secondPlayFlag) {
+			SetSecondVolume(volume);
+		}
+	}
+	
+	/// <summary>
+	/// Centres the player on its Owner, the main window.
+	/// </summary>
+	public void RefreshLocation() {
+		if (this.Owner != null) {
+			this.Location = new System.Drawing.Point(this.Owner.DesktopLocation.X + this.Owner.Width / 2 - this.Width / 2, this.Owner.DesktopLocation.Y + (this.Owner.Height - 50) / 2 - this.Height / 2);
+		}
+	}
+	
+	/// <summary>
+	/// Ends the native player and closes the form; until then, closing the form only hides it.
+	/// </summary>
+	public void CloseForm() {
+		this.exitFlag = true;
+		this.timer1.Enabled = false;
+		ExitPlayer();
+		this.Close();
+	}
+	
+	protected override void OnFormClosing(System.Windows.Forms.FormClosingEventArgs e) {
+		if (!this.exitFlag) {
+			e.Cancel = true;
+			this.Hide();
+		}
+		base.OnFormClosing(e);
+	}
+	
+	private void SetPlayerSize(bool large) {
+		this.sizeFlag = large;
+		int width = large ? this.largeWidth : this.smallWidth;
+		int height = large ? this.largeHeight : this.smallHeight;
+		ChangeWindowSize(width, height);
+		this.ClientSize = new System.Drawing.Size(width, height + this.statusPanel1.Height + this.statusPanel2.Height);
+		this.RefreshLocation();
+	}
+	
+	private void ShowState(StatusPanel panel, string state) {
+		this.StatusText = state + " " + this.Vchnl;
+		panel.Text = this.StatusText;
+	}
+	
+	/// <summary>
+	/// Plays each playing slot again after its stream drops.
+	/// </summary>
+	private void timer1_Tick(object sender, EventArgs e) {
+		if (!this.AutoPlay) {
+			return;
+		}
+		if (this.playFlag) {
+			ChangeToPlay();
+		}
+		if (this.secondPlayFlag) {
+			ChangeSecondToPlay();
+		}
+	}
+	
+	private void toolStripMenuItem1_Click(object sender, EventArgs e) {
+		this.SetPlayerSize(!this.sizeFlag);
+	}
+	
+	private void toolStripMenuItem2_Click(object sender, EventArgs e) {
+		this.TopMost = !this.TopMost;
+		this.toolStripMenuItem2.Checked = this.TopMost;
+	}
 
 }

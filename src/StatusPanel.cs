@@ -1,0 +1,5 @@
+/*
+ * Shows a status text.
+ */
+internal sealed class StatusPanel : System.Windows.Forms.Label {
+}
