@@ -83,6 +83,7 @@ public sealed class CustomControlDesigner : System.Windows.Forms.Design.ControlD
 		properties.Remove(StringTable.Resolve(-1550030867));
 		properties.Remove(StringTable.Resolve(-1550030862));
 		properties.Remove(StringTable.Resolve(-1550031102));
+		base.PostFilterProperties(properties);
 		return;
 	}
 }

@@ -56,6 +56,10 @@ internal sealed class DatabaseHelper
     {
         try
         {
+            if (Conn != null)
+            {
+                Conn.Dispose();
+            }
             if (connectString != string.Empty)
             {
                 this.DatabasePath = connectString;
@@ -104,6 +108,10 @@ internal sealed class DatabaseHelper
         {
             soResponse = false;
         }
+        finally
+        {
+            mySqlCeCmd.Dispose();
+        }
         return soResponse;
 
     }
@@ -112,6 +120,10 @@ internal sealed class DatabaseHelper
     /// </summary>
     public void ExecuteReader()
     {
+        if (Reader != null)
+        {
+            Reader.Close();
+        }
         SqlCeCommand mySqlCeCmd = new SqlCeCommand();
 
         mySqlCeCmd = Conn.CreateCommand();

@@ -61,6 +61,7 @@ public sealed class GradientPainter
 
 		br.InterpolationColors = colorBlend;
 		FillRoundedShape(br, rect, g);
+		br.Dispose();
 
 
 		middle1 = Color.White;
@@ -81,6 +82,7 @@ public sealed class GradientPainter
 
 		br.InterpolationColors = colorBlend;
 		FillRoundedShape(br, RectangleF.Inflate(rect, -3, -3), g);
+		br.Dispose();
 	}
 
 	public static void DrawLightGradient(
@@ -115,6 +117,7 @@ public sealed class GradientPainter
 
 		br.InterpolationColors = colorBlend;
 		FillRoundedShape(br, rect, g);
+		br.Dispose();
 	}
 
 	/// <summary>

@@ -629,10 +629,10 @@ public sealed class MainForm2 :Form
     private void UpdateTvlist(ArrayList synustv)
     {
 
+        DatabaseHelper au = new DatabaseHelper();
 
         try
         {
-            DatabaseHelper au = new DatabaseHelper();
             au.OpenConnection(string.Empty);
 
             foreach (string link in synustv)
@@ -686,6 +686,7 @@ public sealed class MainForm2 :Form
         }
         catch (Exception)
         {
+            au.Close2();
             MessageBox.Show("断网重播器通讯错误！");
         }
 

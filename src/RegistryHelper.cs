@@ -1,7 +1,8 @@
 /*
  * Reads and writes string values in the registry, all under HKEY_LOCAL_MACHINE except one reader
- * that uses HKEY_CURRENT_USER. Every method opens its key for writing, the readers included, so
- * each call needs write access to the key. Each method turns any exception into a false result
+ * that uses HKEY_CURRENT_USER. The writers and the HKEY_CURRENT_USER reader open their key for
+ * writing, so those calls need write access to the key; the HKEY_LOCAL_MACHINE readers open it
+ * read-only. Each method turns any exception into a false result
  * after printing it to the console. Writers create a missing subkey, while readers report false
  * instead.
  */
@@ -64,13 +65,14 @@ internal sealed class RegistryHelper {
 	
 	public bool ReadLocalMachineValue(string s1, string s2, ref string s3) {
 		bool flag;
+		RegistryKey registryKey = null;
 		try {
-			RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(s1, true);
+			registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(s1);
 			if (registryKey == null) {
 				flag = false;
 			} else {
 				// A missing value name makes GetValue return null, and the ToString call then
-				// throws, which lands in the catch and returns false.
+				// throws, which lands in the catch and returns false; the key is closed finally.
 				object value = registryKey.GetValue(s2);
 				s3 = value.ToString();
 				flag = true;
@@ -79,6 +81,10 @@ internal sealed class RegistryHelper {
 		} catch (Exception exception) {
 			flag = false;
 			Console.WriteLine(exception.ToString());
+		} finally {
+			if (registryKey != null) {
+				registryKey.Close();
+			}
 		}
 		
 		return flag;
@@ -108,7 +114,7 @@ internal sealed class RegistryHelper {
 	public bool ReadLocalMachineEntry(string s1, ref string s2) {
 		bool flag;
 		try {
-			RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(s1, true);
+			RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(s1);
 			if (registryKey == null) {
 				flag = false;
 			} else {

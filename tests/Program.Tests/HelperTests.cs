@@ -22,6 +22,28 @@ public class DesCipherTests
     }
 }
 
+public class DatabaseHelperTests
+{
+    [Fact]
+    public void QueriesRunInSequenceOnOneHelper()
+    {
+        UI.ClearDatabase();
+        DatabaseHelper helper = new DatabaseHelper();
+        helper.OpenConnection(string.Empty);
+        helper.commandText = "CREATE TABLE scratch (x INTEGER)";
+        helper.TryExecute();
+        helper.commandText = "INSERT INTO scratch (x) VALUES (1)";
+        Assert.True(helper.TryExecute());
+        helper.commandText = "SELECT x FROM scratch";
+        helper.ExecuteReader();
+        Assert.True(helper.Reader.Read());
+
+        helper.ExecuteQuery("scratch");
+        Assert.False(helper.TryExecute());
+        helper.Close2();
+    }
+}
+
 public class RegistryHelperTests : IDisposable
 {
     private const string Parent = "Software\\ProgramTests";
