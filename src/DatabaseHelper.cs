@@ -32,7 +32,7 @@ internal sealed class DatabaseHelper
     {
 
         string strFilePath = string.Empty;
-        strFilePath = Environment.CurrentDirectory;
+        strFilePath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
 
         return strFilePath;
     }

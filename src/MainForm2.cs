@@ -366,7 +366,7 @@ public sealed class MainForm2 :Form
     {
         string dir = string.Empty;
 
-        dir = System.Environment.CurrentDirectory;
+        dir = System.AppDomain.CurrentDomain.BaseDirectory.TrimEnd(System.IO.Path.DirectorySeparatorChar);
 
         return dir;
     }
@@ -639,7 +639,7 @@ public sealed class MainForm2 :Form
             {
 
                 XmlFetcher xmlutility = new XmlFetcher();
-                xmlutility.SetSource("AQData.xml");
+                xmlutility.SetSource(GetRunDir() + @"/AQData.xml");
                 xmlutility.Load();
                 XmlNodeList xnlist = xmlutility.GetElementsByTagName("EPGData");
 
@@ -826,7 +826,7 @@ public sealed class MainForm2 :Form
             XmlFetcher xmlu = new XmlFetcher();
 
 
-            xmlu.SetSource("AQDBRemote.xml");
+            xmlu.SetSource(GetRunDir() + @"/AQDBRemote.xml");
 
             System.Threading.Thread.Sleep(10);
 

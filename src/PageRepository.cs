@@ -27,7 +27,7 @@ public sealed class PageRepository : System.Windows.Forms.Form {
 		base.ShowInTaskbar = false;
 		
 		XmlFetcher xmlutility = new XmlFetcher();
-		xmlutility.SetSource("AQData.xml");
+		xmlutility.SetSource(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "AQData.xml"));
 		xmlutility.Load();
 		foreach (XmlNode node in xmlutility.GetElementsByTagName("EPGData")[0].ChildNodes) {
 			MainForm2.RecordEntry channel = new MainForm2.RecordEntry();

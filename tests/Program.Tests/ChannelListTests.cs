@@ -21,7 +21,6 @@ public class ChannelListTests : IDisposable
 
     public void Dispose()
     {
-        Environment.CurrentDirectory = Path.GetDirectoryName(typeof(UI).Assembly.Location);
         UI.Get<PlayerForm>(main, "form2").CloseForm();
         main.Dispose();
     }
@@ -29,21 +28,26 @@ public class ChannelListTests : IDisposable
     [Fact]
     public void ListShowsTheTitlesOfTheChannelFileAndPickingNamesTheRecording()
     {
-        string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-        Directory.CreateDirectory(folder);
-        File.WriteAllText(Path.Combine(folder, "AQData.xml"),
+        string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AQData.xml");
+        string shipped = File.ReadAllText(file);
+        File.WriteAllText(file,
             "<EPGData><P><Title>One</Title><Category>CCTV-1</Category><Key>k1</Key><Detail>rtmp://localhost/one</Detail></P>" +
             "<P><Title>Two</Title><Category>AQ广告</Category><Key>k2</Key><Detail>rtmp://localhost/two</Detail></P></EPGData>");
-        Environment.CurrentDirectory = folder;
 
-        using (PageRepository list = new PageRepository(main))
+        try
         {
-            ListBox box = UI.Get<ListBox>(list, "listBox1");
-            Assert.Equal(new[] { "One", "Two" }, box.Items.Cast<string>());
-            box.SelectedIndex = 1;
-            Assert.Equal("Two", main.RecordName);
+            using (PageRepository list = new PageRepository(main))
+            {
+                ListBox box = UI.Get<ListBox>(list, "listBox1");
+                Assert.Equal(new[] { "One", "Two" }, box.Items.Cast<string>());
+                box.SelectedIndex = 1;
+                Assert.Equal("Two", main.RecordName);
+            }
         }
-        Directory.Delete(folder, true);
+        finally
+        {
+            File.WriteAllText(file, shipped);
+        }
     }
 
     [Fact]

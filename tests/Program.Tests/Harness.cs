@@ -85,10 +85,9 @@ internal static class UI
         return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(target);
     }
 
-    /// <summary>Empties the tables of the database the program opens from its working directory.</summary>
+    /// <summary>Empties the tables of the database the program opens from its folder.</summary>
     public static void ClearDatabase()
     {
-        Environment.CurrentDirectory = Path.GetDirectoryName(typeof(UI).Assembly.Location);
         DatabaseHelper helper = new DatabaseHelper();
         helper.OpenConnection(string.Empty);
         helper.commandText = "DELETE FROM tvlist";
