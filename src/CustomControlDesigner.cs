@@ -22,7 +22,7 @@ public sealed class CustomControlDesigner : System.Windows.Forms.Design.ControlD
 			if (control == null || !control.AutoSize) {
 				return base.SelectionRules;
 			}
-			if (control.wk() == System.Windows.Forms.Orientation.Horizontal) {
+			if (control.GetOrientation() == System.Windows.Forms.Orientation.Horizontal) {
 				return base.SelectionRules & ~System.Windows.Forms.Design.SelectionRules.TopSizeable & ~System.Windows.Forms.Design.SelectionRules.BottomSizeable;
 			}
 
