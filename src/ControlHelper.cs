@@ -4,14 +4,12 @@
  */
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 
 public sealed class ControlHelper {
 	
 	public ControlHelper() {
-		return;
 	}
 	
 	public static void Crop(Control control, Bitmap bitmap) {

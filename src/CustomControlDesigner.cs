@@ -31,7 +31,6 @@ public sealed class CustomControlDesigner : System.Windows.Forms.Design.ControlD
 	}
 	
 	public CustomControlDesigner() {
-		return;
 	}
 	
 	/// <summary>
@@ -69,7 +68,6 @@ public sealed class CustomControlDesigner : System.Windows.Forms.Design.ControlD
 		events.Remove(StringTable.Resolve(-1550026494));
 		events.Remove(StringTable.Resolve(-1550026480));
 		base.PostFilterEvents(events);
-		return;
 	}
 	
 	/// <summary>
@@ -84,6 +82,5 @@ public sealed class CustomControlDesigner : System.Windows.Forms.Design.ControlD
 		properties.Remove(StringTable.Resolve(-1550030862));
 		properties.Remove(StringTable.Resolve(-1550031102));
 		base.PostFilterProperties(properties);
-		return;
 	}
 }

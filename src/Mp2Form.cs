@@ -22,21 +22,18 @@ public sealed class Mp2Form : System.Windows.Forms.Form {
 	
 	public Mp2Form() {
 		this.InitializeComponent();
-		return;
 	}
 
 	
 	private void Mp2Form_Load(object sender, System.EventArgs e) {
-		return;
 	}
 	
 	protected override void Dispose(bool disposing) {
-		if (!(!disposing | this.components == null)) {
+		if (disposing && this.components != null) {
 			this.components.Dispose();
 		}
 
 		base.Dispose(disposing);
-		return;
 	}
 	
 	private void InitializeComponent() {

@@ -18,15 +18,13 @@ public sealed partial class OverlayForm : System.Windows.Forms.Form {
 		this.InitializeComponent();
 		// Set after InitializeComponent, so it overrides any value the designer code assigns.
 		base.ShowInTaskbar = false;
-		return;
 	}
 	
 	protected override void Dispose(bool disposing) {
-		if (!(!disposing | this.components == null)) {
+		if (disposing && this.components != null) {
 			this.components.Dispose();
 		}
 		
 		base.Dispose(disposing);
-		return;
 	}
 }

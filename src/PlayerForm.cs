@@ -88,7 +88,6 @@ public sealed partial class PlayerForm : System.Windows.Forms.Form {
 		// raised priority for the rest of its lifetime.
 		Thread.CurrentThread.Priority = System.Threading.ThreadPriority.Highest;
 		base.ShowInTaskbar = false;
-		return;
 	}
 	
 	/// <summary>
@@ -98,21 +97,18 @@ public sealed partial class PlayerForm : System.Windows.Forms.Form {
 	public PlayerForm(string argument) {
 
 		this.InitializeComponent();
-		return;
 	}
 	
 	protected override void Dispose(bool disposing) {
-		if (!(!disposing | this.components == null)) {
+		if (disposing && this.components != null) {
 			this.components.Dispose();
 		}
 		
 		base.Dispose(disposing);
-		return;
 	}
 	
 	protected override void WndProc(ref System.Windows.Forms.Message m) {
 		base.WndProc(ref m);
-		return;
 	}
 	
 	/// <summary>

@@ -74,7 +74,6 @@ public sealed partial class RegistrationForm : System.Windows.Forms.Form {
 	
 	public RegistrationForm() {
 		this.InitializeComponent();
-		return;
 	}
 	
 	public RegistrationForm(MainForm2 mainForm) {
@@ -83,17 +82,13 @@ public sealed partial class RegistrationForm : System.Windows.Forms.Form {
 
 
 		this.mainForm = mainForm;
-		return;
 	}
 	
 	protected override void Dispose(bool disposing) {
-		// Same as disposing && components != null; the non-short-circuit | evaluates both sides,
-		// which does no harm here because both are plain reads.
-		if (!(!disposing | this.components == null)) {
+		if (disposing && this.components != null) {
 			this.components.Dispose();
 		}
 
 		base.Dispose(disposing);
-		return;
 	}
 }

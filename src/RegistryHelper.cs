@@ -8,13 +8,11 @@
  */
 using Microsoft.Win32;
 using System;
-using System.Runtime.CompilerServices;
 
 
 internal sealed class RegistryHelper {
 	
 	public RegistryHelper() {
-		return;
 	}
 	
 	/// <summary>

@@ -16,6 +16,5 @@ internal sealed class ScreenHelper {
 		Rectangle rectangle = Screen.GetWorkingArea(form);
 		this.ScreenWidth = rectangle.Width;
 		this.ScreenHeight = rectangle.Height;
-		return;
 	}
 }

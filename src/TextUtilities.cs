@@ -4,7 +4,6 @@
  */
 using System;
 using System.Globalization;
-using System.Runtime.CompilerServices;
 
 
 internal static class TextUtilities {
