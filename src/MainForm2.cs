@@ -31,7 +31,7 @@ public sealed class MainForm2 :Form
     Timer _timer1;
     Button button9;
     Point point1;
-    PageRepository form3;
+    PageRepository channelList;
 
     [DllImport("MPlayer.dll", EntryPoint = "Mute")]
     private static extern void Mute();
@@ -69,11 +69,11 @@ public sealed class MainForm2 :Form
     BackgroundWorker backgroundWorker1 = new BackgroundWorker();
     BackgroundWorker backgroundWorker2 = new BackgroundWorker();
 
-    PlayerForm form2 = new PlayerForm();
+    PlayerForm playerForm = new PlayerForm();
 
     public double CurrentVersion = 2.91;
 
-    OverlayForm form1 = new OverlayForm();
+    OverlayForm overlayForm = new OverlayForm();
 
     bool FullScreen = false;
     bool showad = false;
@@ -83,7 +83,7 @@ public sealed class MainForm2 :Form
 
     bool first = true;
     bool second = true;
-    public string UserName = string.Empty;
+    public string StreamAddress = string.Empty;
     public string RecordName = string.Empty;
 
     #endregion
@@ -97,7 +97,7 @@ public sealed class MainForm2 :Form
         System.Threading.Thread.CurrentThread.Priority = System.Threading.ThreadPriority.Highest;
 
 
-        form2.Owner = this;
+        playerForm.Owner = this;
 
 
         this.backgroundWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker1_DoWork);
@@ -463,7 +463,7 @@ public sealed class MainForm2 :Form
 
     }
 
-    void ChangeVloumeState()
+    void ChangeVolumeState()
     {
         volumin1.ScaleSlideSize = new Size(10, 10);
         volumin1.ShowArc = TickStyle.None;
@@ -486,7 +486,7 @@ public sealed class MainForm2 :Form
 
         ChangeADButtonState();
 
-        ChangeVloumeState();
+        ChangeVolumeState();
 
 
         string bmpPath2 = GetRunDir() + @"/images/close.png";
@@ -523,17 +523,17 @@ public sealed class MainForm2 :Form
                 point1 = new Point(e.X, e.Y);
                 second = !second;
 
-                if (!(form3 == null || form3.IsDisposed))
+                if (!(channelList == null || channelList.IsDisposed))
                 {
-                    if (form3.Visible)
+                    if (channelList.Visible)
                     {
                         this.button4_Click(null, null);
                     }
                 }
 
-                if (form2.Visible)
+                if (playerForm.Visible)
                 {
-                    form2.RefreshLocation();
+                    playerForm.RefreshLocation();
                 }
             }
         }
@@ -856,11 +856,11 @@ public sealed class MainForm2 :Form
 
     }
 
-    public void OpenPanel(string title)
+    public void OpenPanel(string address)
     {
         if (button6.Enabled == true)
         {
-            this.UserName = title;
+            this.StreamAddress = address;
             if (showchild)
             {
                 button6_Click(null, null);
@@ -874,11 +874,11 @@ public sealed class MainForm2 :Form
 
     }
 
-    public void StartPlayback(string title)
+    public void StartPlayback(string address)
     {
         if (button1.Enabled == true)
         {
-            this.UserName = title;
+            this.StreamAddress = address;
             if (FullScreen)
             {
                 button1_Click(null, null);
@@ -897,7 +897,7 @@ public sealed class MainForm2 :Form
         DatabaseHelper au = new DatabaseHelper();
         au.OpenConnection(string.Empty);
 
-        au.commandText = StringTable.Resolve(-1550034701) + System.DateTime.Now.ToString(StringTable.Resolve(-1550034914)) + StringTable.Resolve(-1550034892) + SqlText(UserName) + "')";
+        au.commandText = StringTable.Resolve(-1550034701) + System.DateTime.Now.ToString(StringTable.Resolve(-1550034914)) + StringTable.Resolve(-1550034892) + SqlText(StreamAddress) + "')";
         au.TryExecute();
 
         au.Close2();
@@ -912,14 +912,14 @@ public sealed class MainForm2 :Form
         {
             if (!FullScreen)
             {
-                if (UserName != string.Empty)
+                if (StreamAddress != string.Empty)
                 {
-                    form1.Hide();
-                    form2.Show();
-                    form2.Vchnl = UserName;
+                    overlayForm.Hide();
+                    playerForm.Show();
+                    playerForm.StreamAddress = StreamAddress;
 
 
-                    this.FullScreen = form2.PlayCnCTVLive();
+                    this.FullScreen = playerForm.PlayCnCTVLive();
 
                     if (FullScreen)
                     {
@@ -936,7 +936,7 @@ public sealed class MainForm2 :Form
                     }
                     else
                     {
-                        form2.TopMost = false;
+                        playerForm.TopMost = false;
 
                         MessageBox.Show("播放失败，可能由于您未开启本软件" + Environment.NewLine + "或本软件不具备调取资源失败的弹性配置功能！");
                     }
@@ -958,15 +958,15 @@ public sealed class MainForm2 :Form
                 this.Cursor = Cursors.WaitCursor;
 
 
-                form2.StopPlayCnCTVLive();
+                playerForm.StopPlayCnCTVLive();
 
 
-                form1.Show();
+                overlayForm.Show();
 
 
-                Point pnt2 = new Point(form2.Location.X + 30, form2.Location.Y + 30);
+                Point pnt2 = new Point(playerForm.Location.X + 30, playerForm.Location.Y + 30);
 
-                form1.Location = pnt2;
+                overlayForm.Location = pnt2;
 
 
                 this.Cursor = Cursors.Arrow;
@@ -1014,61 +1014,61 @@ public sealed class MainForm2 :Form
         }
     }
 
-    private bool IsBlocked225(int Ylength)
+    private bool IsBlocked(int listWidth)
     {
-        bool IsBlocked = true;
+        bool blocked = true;
 
 
         ScreenHelper screen = new ScreenHelper(this);
 
 
-        if (DesktopLocation.X + this.Width + Ylength < screen.ScreenWidth)
+        if (DesktopLocation.X + this.Width + listWidth < screen.ScreenWidth)
         {
-            IsBlocked = false;
+            blocked = false;
         }
 
-        return IsBlocked;
+        return blocked;
     }
 
     void button4_Click(object sender, EventArgs e)
     {
         Point pnt2;
 
-        if (form3 == null || form3.IsDisposed)
+        if (channelList == null || channelList.IsDisposed)
         {
-            form3 = new PageRepository(this);
-            form3.Height = this.Height - 30;
-            if (IsBlocked225(form3.Width))
+            channelList = new PageRepository(this);
+            channelList.Height = this.Height - 30;
+            if (IsBlocked(channelList.Width))
             {
-                pnt2 = new Point(DesktopLocation.X + this.Width - form3.Width, DesktopLocation.Y);
-                form3.Location = pnt2;
+                pnt2 = new Point(DesktopLocation.X + this.Width - channelList.Width, DesktopLocation.Y);
+                channelList.Location = pnt2;
             }
             else
             {
 
                 pnt2 = new Point(DesktopLocation.X + this.Width - 20, DesktopLocation.Y);
-                form3.Location = pnt2;
+                channelList.Location = pnt2;
             }
 
-            form3.Show();
+            channelList.Show();
         }
 
 
         else
         {
-            if (IsBlocked225(form3.Width))
+            if (IsBlocked(channelList.Width))
             {
-                pnt2 = new Point(DesktopLocation.X + this.Width - form3.Width, DesktopLocation.Y);
-                form3.Location = pnt2;
+                pnt2 = new Point(DesktopLocation.X + this.Width - channelList.Width, DesktopLocation.Y);
+                channelList.Location = pnt2;
             }
             else
             {
 
                 pnt2 = new Point(DesktopLocation.X + this.Width - 20, DesktopLocation.Y);
-                form3.Location = pnt2;
+                channelList.Location = pnt2;
             }
 
-            form3.Activate();
+            channelList.Activate();
         }
     }
 
@@ -1076,24 +1076,24 @@ public sealed class MainForm2 :Form
 
     void button5_Click(object sender, EventArgs e)
     {
-        form1.Hide();
+        overlayForm.Hide();
 
-        form2.TopMost = false;
-        SettingsForm frmChangePswd = new SettingsForm(this);
+        playerForm.TopMost = false;
+        SettingsForm exitDialog = new SettingsForm(this);
 
-        frmChangePswd.Owner = this;
-        if (DialogResult.OK == frmChangePswd.ShowDialog())
+        exitDialog.Owner = this;
+        if (DialogResult.OK == exitDialog.ShowDialog())
         {
-            if (!frmChangePswd.RestartApp)
+            if (!exitDialog.QuitApp)
             {
                 WindowState = FormWindowState.Minimized;
 
 
-                if (!(form3 == null || form3.IsDisposed))
+                if (!(channelList == null || channelList.IsDisposed))
                 {
-                    if (form3.Visible)
+                    if (channelList.Visible)
                     {
-                        form3.Close();
+                        channelList.Close();
                     }
                 }
 
@@ -1113,7 +1113,7 @@ public sealed class MainForm2 :Form
                     button7_Click(null, null);
                 }
 
-                form2.CloseForm();
+                playerForm.CloseForm();
 
                 this.Close();
 
@@ -1132,7 +1132,7 @@ public sealed class MainForm2 :Form
             this.Hide();
             this.notifyIcon1.Visible = true;
 
-            form2.Hide();
+            playerForm.Hide();
 
 
         }
@@ -1150,7 +1150,7 @@ public sealed class MainForm2 :Form
 
         if (FullScreen)
         {
-            form2.Show();
+            playerForm.Show();
         }
 
     }
@@ -1163,16 +1163,16 @@ public sealed class MainForm2 :Form
         {
             if (!showchild)
             {
-                if (UserName != string.Empty)
+                if (StreamAddress != string.Empty)
                 {
-                    form2.Show();
-                    form2.Vchnl = UserName;
+                    playerForm.Show();
+                    playerForm.StreamAddress = StreamAddress;
 
-                    Point point = new Point(DesktopLocation.X + this.Width / 2 - form2.Width / 2, DesktopLocation.Y + (this.Height - 50) / 2 - form2.Height / 2);
-                    form2.Location = point;
+                    Point point = new Point(DesktopLocation.X + this.Width / 2 - playerForm.Width / 2, DesktopLocation.Y + (this.Height - 50) / 2 - playerForm.Height / 2);
+                    playerForm.Location = point;
 
 
-                    showchild = form2.PlayCnCTVLive2();
+                    showchild = playerForm.PlayCnCTVLive2();
 
 
                     Volumn(volumin1.Value);
@@ -1185,13 +1185,13 @@ public sealed class MainForm2 :Form
             else
             {
                 showchild = !showchild;
-                form2.StopPlayCnCTVLive2();
+                playerForm.StopPlayCnCTVLive2();
 
 
 
                 if (!FullScreen)
                 {
-                    form2.Hide();
+                    playerForm.Hide();
                 }
 
 
@@ -1219,9 +1219,7 @@ public sealed class MainForm2 :Form
     {
         if (FullScreen)
         {
-            int num1 = volumin1.Value;
-
-            form2.SetVokumn(num1);
+            playerForm.ChangeVolume(volumin1.Value);
 
             volumin1.Enabled = true;
         }
@@ -1238,13 +1236,13 @@ public sealed class MainForm2 :Form
 
         if (!showad)
         {
-            if (UserName != string.Empty)
+            if (StreamAddress != string.Empty)
             {
                 string[] texts = new string[5] { "rtmp://live.hkstv.hk.lxdns.com/live/hks  :sout=#duplicate{  dst=display,dst=std{access=file,dst='", RecordName.Trim(), "(", System.DateTime.Now.ToString("yyyyMdHms").Trim(), ").avi'}}" };
 
                 string programString = string.Concat(texts);
 
-                int ret = Record(UserName, programString);
+                int ret = Record(StreamAddress, programString);
 
                 if (ret >= 0)
                 {
@@ -1408,7 +1406,7 @@ public sealed class MainForm2 :Form
 
     void button8_Click(object sender, EventArgs e)
     {
-        form1.Hide();
+        overlayForm.Hide();
 
         RegistrationForm frmRegister = new RegistrationForm(this);
         frmRegister.ShowDialog();

@@ -114,27 +114,27 @@ public sealed partial class PlayerForm : System.Windows.Forms.Form {
 	/// <summary>
 	/// The stream address to play, set before each play.
 	/// </summary>
-	public string Vchnl = string.Empty;
+	public string StreamAddress = string.Empty;
 	
 	/// <summary>
-	/// Starts slot 1 at the large size on Vchnl and returns whether it started.
+	/// Starts slot 1 at the large size on StreamAddress and returns whether it started.
 	/// </summary>
 	public bool PlayCnCTVLive() {
 		this.SetPlayerSize(true);
-		this.playFlag = StartPlayer(this.Handle, this.Vchnl, 0) >= 0;
+		this.playFlag = StartPlayer(this.Handle, this.StreamAddress, 0) >= 0;
 		this.ShowState(this.statusPanel1, this.playFlag ? "正在播放" : "播放失败");
 		return this.playFlag;
 	}
 	
 	/// <summary>
-	/// Starts slot 2 on Vchnl, at the small size unless slot 1 plays, and returns whether it
+	/// Starts slot 2 on StreamAddress, at the small size unless slot 1 plays, and returns whether it
 	/// started.
 	/// </summary>
 	public bool PlayCnCTVLive2() {
 		if (!this.playFlag) {
 			this.SetPlayerSize(false);
 		}
-		this.secondPlayFlag = StartSecondPlayer(this.Handle, this.Vchnl, 0) >= 0;
+		this.secondPlayFlag = StartSecondPlayer(this.Handle, this.StreamAddress, 0) >= 0;
 		this.ShowState(this.statusPanel2, this.secondPlayFlag ? "正在播放" : "播放失败");
 		return this.secondPlayFlag;
 	}
@@ -154,7 +154,7 @@ public sealed partial class PlayerForm : System.Windows.Forms.Form {
 		this.ShowState(this.statusPanel2, "已停止");
 	}
 	
-	public void SetVokumn(int volume) {
+	public void ChangeVolume(int volume) {
 		if (this.playFlag) {
 			SetVolume(volume);
 		}
@@ -200,7 +200,7 @@ public sealed partial class PlayerForm : System.Windows.Forms.Form {
 	}
 	
 	private void ShowState(StatusPanel panel, string state) {
-		this.StatusText = state + " " + this.Vchnl;
+		this.StatusText = state + " " + this.StreamAddress;
 		panel.Text = this.StatusText;
 	}
 	

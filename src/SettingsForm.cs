@@ -1,5 +1,5 @@
 /*
- * The exit dialog: on OK, RestartApp false minimizes the program to the tray, true quits it.
+ * The exit dialog: on OK, QuitApp false minimizes the program to the tray, true quits it.
  */
 using System.Drawing;
 using System.Windows.Forms;
@@ -17,7 +17,7 @@ public sealed class SettingsForm : System.Windows.Forms.Form {
 	
 	private MainForm2 mainForm;
 	
-	public bool RestartApp {
+	public bool QuitApp {
 		get { return this.radioButton2.Checked; }
 	}
 	

@@ -21,7 +21,7 @@ public class ChannelListTests : IDisposable
 
     public void Dispose()
     {
-        UI.Get<PlayerForm>(main, "form2").CloseForm();
+        UI.Get<PlayerForm>(main, "playerForm").CloseForm();
         main.Dispose();
     }
 

@@ -26,7 +26,7 @@ public class MainWindowTests : IDisposable
     {
         if (!main.IsDisposed)
         {
-            UI.Get<PlayerForm>(main, "form2").CloseForm();
+            UI.Get<PlayerForm>(main, "playerForm").CloseForm();
             main.Dispose();
         }
         output.Dispose();
@@ -34,7 +34,7 @@ public class MainWindowTests : IDisposable
 
     private PageRepository List()
     {
-        return UI.Get<PageRepository>(main, "form3");
+        return UI.Get<PageRepository>(main, "channelList");
     }
 
     private Button Button(Form form, string name)
@@ -68,7 +68,7 @@ public class MainWindowTests : IDisposable
 
         Button(main, "button6").PerformClick();
         Assert.Contains("Stop1 source=rtmp://localhost/live/cctv1 was playing=1", output.Text);
-        Assert.False(UI.Get<PlayerForm>(main, "form2").Visible);
+        Assert.False(UI.Get<PlayerForm>(main, "playerForm").Visible);
     }
 
     private T List<T>() where T : Control
@@ -86,7 +86,7 @@ public class MainWindowTests : IDisposable
         Assert.Contains("ChangeWindowsSize width=666 height=374", output.Text);
         Assert.Contains("Start handle=", output.Text);
         Assert.Contains("source=rtmp://localhost/live/cctv1hd option=0 -> started", output.Text);
-        Assert.True(UI.Get<PlayerForm>(main, "form2").Visible);
+        Assert.True(UI.Get<PlayerForm>(main, "playerForm").Visible);
         Assert.False(Button(main, "button1").Enabled);
     }
 
@@ -185,7 +185,7 @@ public class MainWindowTests : IDisposable
     [Fact]
     public void RecordingStartsThenStopsAtTheLicenceCheck()
     {
-        main.UserName = "rtmp://localhost/live/cctv1";
+        main.StreamAddress = "rtmp://localhost/live/cctv1";
         Assert.Throws<ArgumentNullException>(() => UI.Call(main, "button7_Click", null, null));
         Assert.Contains("Record mrl=rtmp://localhost/live/cctv1", output.Text);
     }

@@ -9,7 +9,7 @@ public class PlayerTests
         using (StandInOutput output = new StandInOutput())
         using (PlayerForm player = new PlayerForm())
         {
-            player.Vchnl = "rtmp://localhost/live/one";
+            player.StreamAddress = "rtmp://localhost/live/one";
             Assert.True(player.PlayCnCTVLive());
             player.StopPlayCnCTVLive();
             Assert.Contains("ChangeWindowsSize width=666 height=374", output.Text);
@@ -26,7 +26,7 @@ public class PlayerTests
         using (StandInOutput output = new StandInOutput())
         using (PlayerForm player = new PlayerForm())
         {
-            player.Vchnl = "rtmp://localhost/live/two";
+            player.StreamAddress = "rtmp://localhost/live/two";
             Assert.True(player.PlayCnCTVLive2());
             Assert.Equal(120, player.ClientSize.Width);
             player.StopPlayCnCTVLive2();
@@ -53,7 +53,7 @@ public class PlayerTests
         using (StandInOutput output = new StandInOutput())
         using (PlayerForm player = new PlayerForm())
         {
-            player.Vchnl = "rtmp://localhost/live/three";
+            player.StreamAddress = "rtmp://localhost/live/three";
             player.PlayCnCTVLive2();
             UI.Call(player, "timer1_Tick", null, null);
             Assert.Contains("Change2ToPlay source=rtmp://localhost/live/three playing=1", output.Text);
@@ -73,10 +73,10 @@ public class PlayerTests
         using (StandInOutput output = new StandInOutput())
         using (PlayerForm player = new PlayerForm())
         {
-            player.SetVokumn(10);
-            player.Vchnl = "rtmp://localhost/live/four";
+            player.ChangeVolume(10);
+            player.StreamAddress = "rtmp://localhost/live/four";
             player.PlayCnCTVLive();
-            player.SetVokumn(30);
+            player.ChangeVolume(30);
             Assert.DoesNotContain("volume=10", output.Text);
             Assert.Contains("Volumn volume=30", output.Text);
             Assert.DoesNotContain("Volumn2", output.Text);
