@@ -139,13 +139,13 @@ internal sealed class DatabaseHelper
     /// To return the total # records (int value); i.e. Count(roomNo)
     /// </summary>
     /// <param name="targetCol"></param>
-    /// <param name="matchField"></param>
+    /// <param name="tableName"></param>
     /// <returns></returns>
-    public int QueryIntValue(string targetCol, string matchField)
+    public int QueryIntValue(string targetCol, string tableName)
     {
         int count = 0;
 
-        commandText = "SELECT Count(" + targetCol + ") AS targetCol from " + matchField;
+        commandText = "SELECT Count(" + targetCol + ") AS targetCol from " + tableName;
         ExecuteReader();
         if (Reader.Read())
         {
@@ -170,7 +170,7 @@ internal sealed class DatabaseHelper
     /// To DDelete Tables from the database
     /// </summary>
     /// <param name="tableName"></param>
-    public void ExecuteQuery(string tableName)
+    public void DropTable(string tableName)
     {
         commandText = "DROP TABLE " + tableName;
         ExecuteReader();
@@ -178,12 +178,12 @@ internal sealed class DatabaseHelper
 
 
     //judging whether an array value is contained or not               
-    public bool ContainsRow(string targetField, string matchArray, string studentNo)
+    public bool ContainsRow(string targetField, string tableName, string studentNo)
     {
         bool soIsMember = false;
         
 
-        commandText = "SELECT * from " + matchArray + " WHERE " + targetField + StringTable.Resolve(-1550035870) + matchArray + StringTable.Resolve(-1550035852) + QuoteLiteral(studentNo) + "'";
+        commandText = "SELECT * from " + tableName + " WHERE " + targetField + StringTable.Resolve(-1550035870) + tableName + StringTable.Resolve(-1550035852) + QuoteLiteral(studentNo) + "'";
         ExecuteReader();
 
         int i = 0;
@@ -205,11 +205,11 @@ internal sealed class DatabaseHelper
         return value == null ? value : value.Replace("'", "''");
     }
 
-    public bool FindMatchingRow(string targetField, string matchArray, string studentNo)
+    public bool FindMatchingRow(string targetField, string tableName, string studentNo)
     {
         bool soIsMember = false; ;
 
-        commandText = "SELECT * from " + matchArray + " WHERE " + targetField;
+        commandText = "SELECT * from " + tableName + " WHERE " + targetField;
         ExecuteReader();
 
         string matchString = string.Empty;
@@ -219,12 +219,12 @@ internal sealed class DatabaseHelper
             if (Reader["studentNo"] != null)
             {
                 matchString = Reader["studentNo"].ToString();
-                if (isMemberMatched(matchString, studentNo))
+                if (isSuffixMatch(matchString, studentNo))
                 {
                     soIsMember = true;
                     return soIsMember;
                 }
-                if (isExactMatch(matchString, studentNo))
+                if (isPrefixMatch(matchString, studentNo))
                 {
                     soIsMember = true;
                     return soIsMember;
@@ -235,7 +235,7 @@ internal sealed class DatabaseHelper
         return soIsMember;
     }
 
-    private bool isMemberMatched(string stdNo, string matchStrB)
+    private bool isSuffixMatch(string stdNo, string matchStrB)
     {
         bool soIsMatched = false;
         string tempStr = string.Empty;
@@ -260,7 +260,7 @@ internal sealed class DatabaseHelper
 
         return soIsMatched;
     }
-    private bool isExactMatch(string matchStrA, string matchStrB)
+    private bool isPrefixMatch(string matchStrA, string matchStrB)
     {
         bool soIsMatched = false;
         string tempStr = string.Empty;
@@ -290,7 +290,7 @@ internal sealed class DatabaseHelper
     /// <summary>
     /// Closing connection
     /// </summary>
-    public void Close2()
+    public void Close()
     {
         if (Reader != null)
         {

@@ -680,13 +680,13 @@ public sealed class MainForm2 :Form
             System.Threading.Thread.Sleep(10);
 
 
-            au.Close2();
+            au.Close();
 
 
         }
         catch (Exception)
         {
-            au.Close2();
+            au.Close();
             MessageBox.Show("断网重播器通讯错误！");
         }
 
@@ -709,7 +709,7 @@ public sealed class MainForm2 :Form
 
             ers.Add(db);
         }
-        au.Close2();
+        au.Close();
 
         return ers;
     }
@@ -900,7 +900,7 @@ public sealed class MainForm2 :Form
         au.commandText = StringTable.Resolve(-1550034701) + System.DateTime.Now.ToString(StringTable.Resolve(-1550034914)) + StringTable.Resolve(-1550034892) + SqlText(StreamAddress) + "')";
         au.TryExecute();
 
-        au.Close2();
+        au.Close();
     }
 
     private void StartCnCTVLive2()

@@ -16,19 +16,19 @@ internal sealed class RegistryHelper {
 	}
 	
 	/// <summary>
-	/// Uses s1 both as the subkey path and as the value name, so the data in s2 is stored under a
+	/// Uses keyPath both as the subkey path and as the value name, so data is stored under a
 	/// value named after the key's own path.
 	/// </summary>
-	public bool WriteLocalMachineKey(string s1, string s2) {
+	public bool WriteLocalMachineKey(string keyPath, string data) {
 		bool flag = false;
 		try {
-			RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(s1, true);
+			RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(keyPath, true);
 			if (registryKey == null) {
-				registryKey = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(s1);
-				registryKey.SetValue(s1, s2);
+				registryKey = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(keyPath);
+				registryKey.SetValue(keyPath, data);
 				flag = true;
 			} else {
-				registryKey.SetValue(s1, s2);
+				registryKey.SetValue(keyPath, data);
 				flag = true;
 			}
 			registryKey.Close();
@@ -40,16 +40,16 @@ internal sealed class RegistryHelper {
 		return flag;
 	}
 	
-	public bool WriteLocalMachineValue(string s1, string s2, string s3) {
+	public bool WriteLocalMachineValue(string keyPath, string valueName, string data) {
 		bool flag;
 		try {
-			RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(s1, true);
+			RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(keyPath, true);
 			if (registryKey == null) {
-				registryKey = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(s1);
-				registryKey.SetValue(s2, s3);
+				registryKey = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(keyPath);
+				registryKey.SetValue(valueName, data);
 				flag = true;
 			} else {
-				registryKey.SetValue(s2, s3);
+				registryKey.SetValue(valueName, data);
 				flag = true;
 			}
 			registryKey.Close();
@@ -61,18 +61,18 @@ internal sealed class RegistryHelper {
 		return flag;
 	}
 	
-	public bool ReadLocalMachineValue(string s1, string s2, ref string s3) {
+	public bool ReadLocalMachineValue(string keyPath, string valueName, ref string data) {
 		bool flag;
 		RegistryKey registryKey = null;
 		try {
-			registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(s1);
+			registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(keyPath);
 			if (registryKey == null) {
 				flag = false;
 			} else {
 				// A missing value name makes GetValue return null, and the ToString call then
 				// throws, which lands in the catch and returns false; the key is closed finally.
-				object value = registryKey.GetValue(s2);
-				s3 = value.ToString();
+				object value = registryKey.GetValue(valueName);
+				data = value.ToString();
 				flag = true;
 			}
 			registryKey.Close();
@@ -88,16 +88,16 @@ internal sealed class RegistryHelper {
 		return flag;
 	}
 	
-	public bool ReadCurrentUserValue(string s1, ref string s2) {
+	public bool ReadCurrentUserValue(string keyPath, ref string data) {
 		bool flag;
 		try {
-			RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(s1, true);
+			RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(keyPath, true);
 			if (registryKey == null) {
 				flag = false;
 			} else {
-				// The cast throws for non-string data such as a DWORD, which leaves s2 unchanged
+				// The cast throws for non-string data such as a DWORD, which leaves data unchanged
 				// and returns false; a missing value gives null and true.
-				s2 = (string)registryKey.GetValue(s1);
+				data = (string)registryKey.GetValue(keyPath);
 				flag = true;
 			}
 			registryKey.Close();
@@ -109,14 +109,14 @@ internal sealed class RegistryHelper {
 		return flag;
 	}
 	
-	public bool ReadLocalMachineEntry(string s1, ref string s2) {
+	public bool ReadLocalMachineEntry(string keyPath, ref string data) {
 		bool flag;
 		try {
-			RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(s1);
+			RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(keyPath);
 			if (registryKey == null) {
 				flag = false;
 			} else {
-				s2 = (string)registryKey.GetValue(s1);
+				data = (string)registryKey.GetValue(keyPath);
 				flag = true;
 			}
 			registryKey.Close();

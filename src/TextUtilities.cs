@@ -8,13 +8,13 @@ using System.Globalization;
 
 internal static class TextUtilities {
 	
-	public static DateTime ParseDate(string s1) {
+	public static DateTime ParseDate(string text) {
 		CultureInfo cultureInfo = new CultureInfo(StringTable.Resolve(-1550040527));
-		// The default is returned when s1 fails to parse, but a null s1 doesn't throw and yields
+		// The default is returned when text fails to parse, but a null text doesn't throw and yields
 		// DateTime.MinValue instead.
 		DateTime dateTime = Convert.ToDateTime(StringTable.Resolve(-1550040507), cultureInfo);
 		try {
-			dateTime = Convert.ToDateTime(s1, cultureInfo);
+			dateTime = Convert.ToDateTime(text, cultureInfo);
 			return dateTime;
 		} catch (Exception) {
 		}
@@ -35,10 +35,10 @@ internal static class TextUtilities {
 		return num;
 	}
 	
-	public static bool IsFirstLater(string s1, string s2) {
+	public static bool IsFirstLater(string first, string second) {
 		bool flag = true;
-		DateTime dateTime = TextUtilities.ParseDate(s1);
-		DateTime dateTime1 = TextUtilities.ParseDate(s2);
+		DateTime dateTime = TextUtilities.ParseDate(first);
+		DateTime dateTime1 = TextUtilities.ParseDate(second);
 		// Only a strictly later date returns true, so equal dates, or two unparseable inputs that
 		// both fall back to the default, return false.
 		if (DateTime.Compare(dateTime, dateTime1) > 0) {
@@ -50,9 +50,7 @@ internal static class TextUtilities {
 		return flag;
 	}
 	
-	public static string FormatDate(DateTime d) {
-		string str = string.Empty;
-		str = d.ToString(StringTable.Resolve(-1550040492));
-		return str;
+	public static string FormatDate(DateTime date) {
+		return date.ToString(StringTable.Resolve(-1550040492));
 	}
 }

@@ -94,6 +94,6 @@ internal static class UI
         helper.TryExecute();
         helper.commandText = "DELETE FROM receipt_table";
         helper.TryExecute();
-        helper.Close2();
+        helper.Close();
     }
 }

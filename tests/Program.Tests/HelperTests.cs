@@ -38,9 +38,9 @@ public class DatabaseHelperTests
         helper.ExecuteReader();
         Assert.True(helper.Reader.Read());
 
-        helper.ExecuteQuery("scratch");
+        helper.DropTable("scratch");
         Assert.False(helper.TryExecute());
-        helper.Close2();
+        helper.Close();
     }
 }
 

@@ -27,7 +27,7 @@ public class TableAdapterManagerTests
         List<string> rows = new List<string>();
         while (helper.Reader.Read())
             rows.Add(helper.Reader["id"] + "=" + helper.Reader["name"]);
-        helper.Close2();
+        helper.Close();
         return string.Join(",", rows);
     }
 
