@@ -234,14 +234,6 @@ internal sealed class ColorMath
 
 	public static Color SoftLightColors(Color main, Color @base, int rate)
 	{
-		// Get essential elements
-		int baseR = main.R;
-		int baseG = main.G;
-		int baseB = main.B;
-		int argbR = @base.R;
-		int argbG = @base.G;
-		int argbB = @base.B;
-
 		int newR = (int)SoftLightChannel(main.R, @base.R);
 		int newG = (int)SoftLightChannel(main.G, @base.G);
 		int newB = (int)SoftLightChannel(main.B, @base.B);

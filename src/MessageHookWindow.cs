@@ -34,33 +34,33 @@ internal sealed class MessageHookWindow : NativeWindow
 	#endregion
 	#region Methods
 
-	public void AddMessageHandler(MessageHandler w)
+	public void AddMessageHandler(MessageHandler handler)
 	{
-		MessageHandler w2;
-		MessageHandler w3;
-		w2 = this._WndProc;
+		MessageHandler current;
+		MessageHandler expected;
+		current = this._WndProc;
 		do
 		{
-			w3 = w2;
-			MessageHandler w1 = (MessageHandler)Delegate.Combine(w3, w);
-            w2 = System.Threading.Interlocked.CompareExchange(ref this._WndProc, w1, w3);
+			expected = current;
+			MessageHandler updated = (MessageHandler)Delegate.Combine(expected, handler);
+            current = System.Threading.Interlocked.CompareExchange(ref this._WndProc, updated, expected);
 
 		}
-		while ((object)w2 != (object)w3);
+		while ((object)current != (object)expected);
 	}
 
-	public void RemoveMessageHandler(MessageHandler w)
+	public void RemoveMessageHandler(MessageHandler handler)
 	{
-		MessageHandler w2;
-		MessageHandler w3;
-		w2 = this._WndProc;
+		MessageHandler current;
+		MessageHandler expected;
+		current = this._WndProc;
 		do
 		{
-			w3 = w2;
-			MessageHandler w1 = (MessageHandler)Delegate.Remove(w3, w);
-			w2 = System.Threading.Interlocked.CompareExchange(ref this._WndProc, w1, w3);
+			expected = current;
+			MessageHandler updated = (MessageHandler)Delegate.Remove(expected, handler);
+			current = System.Threading.Interlocked.CompareExchange(ref this._WndProc, updated, expected);
 		}
-		while ((object)w2 != (object)w3);
+		while ((object)current != (object)expected);
 	}
 	
 
@@ -109,10 +109,7 @@ internal sealed class MessageHookWindow : NativeWindow
 	
 	public Int32 MakeLong (Int32 low, Int32 high)
 	{
-		int high2 = high;
-		int low2 = low;
-
-		return (high2 << 16) | (low2 & 0xffff);
+		return (high << 16) | (low & 0xffff);
 	}
 
 	
