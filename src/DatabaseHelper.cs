@@ -30,11 +30,7 @@ internal sealed class DatabaseHelper
 
     private string GetAppPath()
     {
-
-        string strFilePath = string.Empty;
-        strFilePath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
-
-        return strFilePath;
+        return AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
     }
 
     /// <summary>

@@ -364,11 +364,7 @@ public sealed class MainForm2 :Form
     /// <returns></returns>
     string GetRunDir()
     {
-        string dir = string.Empty;
-
-        dir = System.AppDomain.CurrentDomain.BaseDirectory.TrimEnd(System.IO.Path.DirectorySeparatorChar);
-
-        return dir;
+        return System.AppDomain.CurrentDomain.BaseDirectory.TrimEnd(System.IO.Path.DirectorySeparatorChar);
     }
 
     void SetAccessRuleToCurrentDir()
@@ -542,7 +538,7 @@ public sealed class MainForm2 :Form
 
     }
 
-    void AddMenuItemList()
+    void CreateTvlistFolder()
     {
         string path = @"tvlist";
 
@@ -554,7 +550,7 @@ public sealed class MainForm2 :Form
         InitSkin();
 
 
-        AddMenuItemList();
+        CreateTvlistFolder();
 
 
         try { SetAccessRuleToCurrentDir(); } catch (PlatformNotSupportedException) { }
@@ -626,7 +622,7 @@ public sealed class MainForm2 :Form
         return value == null ? null : value.Replace("'", "''");
     }
 
-    private void UpdateTvlist(ArrayList synustv)
+    private void UpdateTvlist(ArrayList links)
     {
 
         DatabaseHelper au = new DatabaseHelper();
@@ -635,7 +631,7 @@ public sealed class MainForm2 :Form
         {
             au.OpenConnection(string.Empty);
 
-            foreach (string link in synustv)
+            foreach (string link in links)
             {
 
                 XmlFetcher xmlutility = new XmlFetcher();
@@ -810,8 +806,7 @@ public sealed class MainForm2 :Form
     {
         if (e.Argument != null)
         {
-            ArrayList AllLink1 = (ArrayList)e.Argument;
-            this.UpdateTvlist(AllLink1);
+            this.UpdateTvlist((ArrayList)e.Argument);
         }
 
     }
@@ -903,7 +898,7 @@ public sealed class MainForm2 :Form
         au.Close();
     }
 
-    private void StartCnCTVLive2()
+    private void StartCnCTVLive()
     {
         button1.Enabled = false;
         this.Cursor = Cursors.WaitCursor;
@@ -991,7 +986,7 @@ public sealed class MainForm2 :Form
 
     private void button1_Click(object sender, EventArgs e)
     {
-        this.BeginInvoke(new MethodInvoker(StartCnCTVLive2));
+        this.BeginInvoke(new MethodInvoker(StartCnCTVLive));
     }
 
     private void button2_Click(object sender, EventArgs e)
